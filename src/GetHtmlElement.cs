@@ -22,6 +22,7 @@ namespace Business
 
         public void GetHtmlPicture(PictureBox temppicture, WebBrowser tempWeb, string id)
         {
+            temppicture.ImageLocation = tempWeb.Document.All[id].GetAttribute("src");
         }
 
         public int Check(WebBrowser tempWeb)

@@ -33,6 +33,12 @@ namespace Business
 
         public void LoadWebbrowser(object webbrowser, string path) 
         {
+            // Once the page has loaded, its body becomes editable, so the commands act on it.
+            ((WebBrowser)webbrowser).DocumentCompleted += delegate
+            {
+                ((WebBrowser)webbrowser).Document.Body.SetAttribute("contentEditable", "true");
+            };
+            ((WebBrowser)webbrowser).Navigate(path);
         }
 
         private void SetBold(object webbrowser)
@@ -141,9 +147,7 @@ namespace Business
             // Any failure during the Flash insert is silently ignored.
             try
             {
-                // The path goes into the value and src attributes without quotes, so a path
-                // containing spaces would split the attribute.
-                string html ="<object classid=\"clsid:D27CDB6E-AE6D-11cf-96B8-444553540000\" codebase=\"http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=9,0,28,0\" width=\"100%\" height=\"100%\"><param name=\"movie\" value="+path+" /><param name=\"quality\" value=\"high\" /><embed src="+path+" quality=\"high\" pluginspage=\"http://www.adobe.com/shockwave/download/download.cgi?P1_Prod_Version=ShockwaveFlash\" type=\"application/x-shockwave-flash\" width=\"100%\" height=\"100%\"></embed></object>";
+                string html ="<object classid=\"clsid:D27CDB6E-AE6D-11cf-96B8-444553540000\" codebase=\"http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=9,0,28,0\" width=\"100%\" height=\"100%\"><param name=\"movie\" value=\""+path+"\" /><param name=\"quality\" value=\"high\" /><embed src=\""+path+"\" quality=\"high\" pluginspage=\"http://www.adobe.com/shockwave/download/download.cgi?P1_Prod_Version=ShockwaveFlash\" type=\"application/x-shockwave-flash\" width=\"100%\" height=\"100%\"></embed></object>";
                 range.pasteHTML(range.text + html);
             }
             catch
@@ -164,7 +168,12 @@ namespace Business
         }
         private void InnerHtmlCss(object webbrowser, string code)
         {
-            
+            IHTMLDocument2 doc;
+            doc = (IHTMLDocument2)((WebBrowser)webbrowser).Document.DomDocument;
+            IHTMLStyleSheet sheet;
+            // The new sheet goes last, so its rules follow the page's own.
+            sheet = doc.createStyleSheet("", -1);
+            sheet.cssText = code;
         }
 
 
