@@ -17,6 +17,7 @@ namespace Business
             {
                 Font[i] = fonts.Families[i].Name;
             }
+            fonts.Dispose();
             return Font;
         }
         public string[] LoadFontSize() 
@@ -135,7 +136,16 @@ namespace Business
             // The caller's parameter is appended as extra CSS declarations, after the word-break
             // rules, so it can override them.
             string html ="<DIV style=\"word-break: break-all; word-wrap:break-word;"+paramter+";\">这是DIV</DIV>";
-            range.pasteHTML(range.text + html);
+            // A failed paste, such as when the selection is not a text range, shows a message
+            // instead of throwing.
+            try
+            {
+                range.pasteHTML(range.text + html);
+            }
+            catch
+            {
+                MessageBox.Show("操作错误,请认真检查！");
+            }
         }
         private void InnerFalsh(object webbrowser, string path)
         {
@@ -144,7 +154,8 @@ namespace Business
             IHTMLTxtRange range; //声明 IHTMLTxtRange 对象
             range = doc.selection.createRange() as IHTMLTxtRange;
 
-            // Any failure during the Flash insert is silently ignored.
+            // A failed Flash insert, such as when the selection is not a text range, shows a
+            // message instead of throwing.
             try
             {
                 string html ="<object classid=\"clsid:D27CDB6E-AE6D-11cf-96B8-444553540000\" codebase=\"http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=9,0,28,0\" width=\"100%\" height=\"100%\"><param name=\"movie\" value=\""+path+"\" /><param name=\"quality\" value=\"high\" /><embed src=\""+path+"\" quality=\"high\" pluginspage=\"http://www.adobe.com/shockwave/download/download.cgi?P1_Prod_Version=ShockwaveFlash\" type=\"application/x-shockwave-flash\" width=\"100%\" height=\"100%\"></embed></object>";
@@ -152,7 +163,7 @@ namespace Business
             }
             catch
             {
-                
+                MessageBox.Show("操作错误,请认真检查！");
             }
         }
 
@@ -163,8 +174,16 @@ namespace Business
             IHTMLTxtRange range; //声明 IHTMLTxtRange 对象
             range = doc.selection.createRange() as IHTMLTxtRange;
 
-            // The code is pasted unchanged as markup at the selection, after the selected text.
-            range.pasteHTML(range.text + code);
+            // The code is pasted unchanged as markup at the selection, after the selected text; a
+            // failed paste, such as when the selection is not a text range, shows a message.
+            try
+            {
+                range.pasteHTML(range.text + code);
+            }
+            catch
+            {
+                MessageBox.Show("操作错误,请认真检查！");
+            }
         }
         private void InnerHtmlCss(object webbrowser, string code)
         {
