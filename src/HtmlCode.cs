@@ -82,7 +82,7 @@ namespace Business
         {
             ((WebBrowser)webbrowser).Document.ExecCommand("InsertHorizontalRule", false, null);
         }
-        private void SetInsertImage(object webbrowser, string paramter)
+        private void SetInsertImage(object webbrowser, string parameter)
         {
             IHTMLDocument2 doc;
             doc = (IHTMLDocument2)((WebBrowser)webbrowser).Document.DomDocument;
@@ -95,14 +95,14 @@ namespace Business
             {
                 // The selected text is pasted back ahead of the image, so the selection survives
                 // and the image follows it.
-                range.pasteHTML(range.text + "<img src='" + paramter + "'/>");
+                range.pasteHTML(range.text + "<img src='" + parameter + "'/>");
             }
             catch
             {
                 MessageBox.Show("操作错误,请认真检查！");
             }
         }
-        private void SetItItalic(object webbrowser)
+        private void SetItalic(object webbrowser)
         {
             ((WebBrowser)webbrowser).Document.ExecCommand("Italic", false, null);
         }
@@ -126,7 +126,7 @@ namespace Business
         {
             ((WebBrowser)webbrowser).Document.ExecCommand("InsertUnorderedList", false, null);
         }
-        private void InnerDIV(object webbrowser,string paramter) 
+        private void InnerDIV(object webbrowser,string parameter) 
         {
             IHTMLDocument2 doc;
             doc = (IHTMLDocument2)((WebBrowser)webbrowser).Document.DomDocument;
@@ -135,7 +135,7 @@ namespace Business
 
             // The caller's parameter is appended as extra CSS declarations, after the word-break
             // rules, so it can override them.
-            string html ="<DIV style=\"word-break: break-all; word-wrap:break-word;"+paramter+";\">这是DIV</DIV>";
+            string html ="<DIV style=\"word-break: break-all; word-wrap:break-word;"+parameter+";\">这是DIV</DIV>";
             // A failed paste, such as when the selection is not a text range, shows a message
             // instead of throwing.
             try
@@ -147,7 +147,7 @@ namespace Business
                 MessageBox.Show("操作错误,请认真检查！");
             }
         }
-        private void InnerFalsh(object webbrowser, string path)
+        private void InnerFlash(object webbrowser, string path)
         {
             IHTMLDocument2 doc;
             doc = (IHTMLDocument2)((WebBrowser)webbrowser).Document.DomDocument;
@@ -209,14 +209,14 @@ namespace Business
                 case "FontSize": SetFontSize(webbrowser, parameter); break;
                 case "InsertHorizontalRule": SetInsertHorizontalRule(webbrowser); break;
                 case "Img": SetInsertImage(webbrowser, parameter); break;
-                case "Italic": SetItItalic(webbrowser); break;
+                case "Italic": SetItalic(webbrowser); break;
                 case "JustifyCenter": SetCenter(webbrowser); break;
                 case "JustifyLeft": SetLeft(webbrowser); break;
                 case "JustifyRight": SetRight(webbrowser); break;
                 case "Underline": SetUnderline(webbrowser); break;
                 case "InsertUnorderedList": SetUnorderedList(webbrowser); break;
                 case "InsertDiv": InnerDIV(webbrowser, parameter); break;
-                case "InnerFlash": InnerFalsh(webbrowser, parameter); break;
+                case "InnerFlash": InnerFlash(webbrowser, parameter); break;
                 case "InnerHtmlCode": InnerHtmlCode(webbrowser, parameter); break;
                 case "InnerHtmlCss": InnerHtmlCss(webbrowser, parameter); break;
             }
