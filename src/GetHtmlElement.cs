@@ -7,10 +7,8 @@ namespace Business
     {
         public HtmlElement GetElement(WebBrowser tempWeb, string id)
         {
-            HtmlElement receiveElement;
             // Returns null when no element has that id or name.
-            receiveElement = tempWeb.Document.All[id];
-            return receiveElement;
+            return tempWeb.Document.All[id];
         }
 
         public void GetHtmlText(Label templabel,WebBrowser tempWeb, string id)
@@ -31,7 +29,7 @@ namespace Business
             {
                 // Returns 1 only when the user-name child exists inside the login div; 2
                 // otherwise.
-                if (((HtmlElement)tempWeb.Document.All["login1_LoginDiv"].Children["login1_UserName"]) != null)
+                if (tempWeb.Document.All["login1_LoginDiv"].Children["login1_UserName"] != null)
                 {
                     return 1;
                 }
