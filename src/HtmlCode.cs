@@ -24,10 +24,10 @@ namespace Business
         {
             string[] Size=new string[5];
 
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < Size.Length; i++)
             {
                 // Produces the five sizes "8", "10", "12", "14", "16", stepping by 2.
-                Size[i] = Convert.ToString(((8+ (i * 2))) + "");
+                Size[i] = Convert.ToString(8 + (i * 2));
             }
             return Size;
         }
